@@ -153,11 +153,12 @@ namespace TorvaZa
             new Microsoft.DirectX.DirectSound.WaveFormat();
 
         // Graphs
-        private double ChartIntensityKeyY = 500.0;
-        private double ChartSignalY = 500.0;
-        private double ChartSignalY2 = 2500.0;
-        private double ChartSpectrumY = 500.0;
-        private double ChartRawY = 35000.0;
+        private const double ChartIntensityKeyYstart = 500.0, ChartSignalYstart = 500.0, ChartSignalY2start = 2500.0, ChartSpectrumYstart = 500.0, ChartRawYstart = 35000.0;
+        private double ChartIntensityKeyY = ChartIntensityKeyYstart;
+        private double ChartSignalY = ChartSignalYstart;
+        private double ChartSignalY2 = ChartSignalY2start;
+        private double ChartSpectrumY = ChartSpectrumYstart;
+        private double ChartRawY = ChartRawYstart;
         private Chart ChartFocus = Chart.Intensity; // current selected graph (for scaling purposes (mouse scroll))
 
         // boot loader constants

@@ -176,8 +176,8 @@ namespace TorvaZa
         private Button _ButtonSignal;
         private Button _ButtonCONFIG;
         internal Panel PanelTabs;
-        private Chart _ChartIntensityKey;
-        private Chart _ChartIntensity;
+        private System.Windows.Forms.DataVisualization.Charting.Chart _ChartIntensityKey;
+        private System.Windows.Forms.DataVisualization.Charting.Chart _ChartIntensity;
         private Button _ButtonRaw;
         private Button _ButtonSpectrum;
         internal PictureBox PictureBox1;
@@ -221,11 +221,11 @@ namespace TorvaZa
         internal Label Label6;
         internal Label Label7;
         internal Label Label4;
-        private Chart _ChartSignal;
+        private System.Windows.Forms.DataVisualization.Charting.Chart _ChartSignal;
         internal TabPage TabPageSpectrum;
-        private Chart _ChartSpectrum;
+        private System.Windows.Forms.DataVisualization.Charting.Chart _ChartSpectrum;
         internal TabPage TabPageRaw;
-        private Chart _ChartRaw;
+        private System.Windows.Forms.DataVisualization.Charting.Chart _ChartRaw;
         internal TabPage TabPageConfigure;
         internal GroupBox GroupBoxCON;
         private RadioButton _RadioButtonDemo;

@@ -244,6 +244,7 @@ namespace TorvaZa
             // Populate relevant bits and peices for new firmware
             short sampleADC = dataA.SampleADC;
             short gain = dataA.Gain;
+            Gain = (byte)gain;
             
             
             // The magnetic controls are shown only after a version C data frame has arrived; for

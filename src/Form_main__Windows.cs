@@ -779,14 +779,19 @@ namespace TorvaZa
 
         private void SelectDataFolderButton_Click(object sender, EventArgs e)
         {
+            SelectFolder(lblDataFolder, toolTip2);
+        }
+
+        private void SelectFolder(TextBox folderBox, ToolTip toolTip)
+        {
             try
             {
-                FolderBrowserDialog1.SelectedPath = lblDataFolder.Text;
+                FolderBrowserDialog1.SelectedPath = folderBox.Text;
                 DialogResult drFile = FolderBrowserDialog1.ShowDialog();
                 if (drFile == DialogResult.OK)
                 {
-                    lblDataFolder.Text = FolderBrowserDialog1.SelectedPath;
-                    toolTip2.SetToolTip(lblDataFolder, lblDataFolder.Text);
+                    folderBox.Text = FolderBrowserDialog1.SelectedPath;
+                    toolTip.SetToolTip(folderBox, folderBox.Text);
                 }
             }
             catch (Exception ex)

@@ -59,12 +59,14 @@ namespace TorvaZa.Domain
     {
         Data,
         Config,
-        Invalid
+        Invalid,
+        EndOfConfig
     }
 
     public enum ProductVersion
     {
         A,
+        B,
         C
     }
 }

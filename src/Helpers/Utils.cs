@@ -26,7 +26,7 @@ namespace TorvaZa.Helpers
         /// <summary>
         /// Empties the queue as it copies, keeping the original order.
         /// </summary>
-        public static byte[] QueueToBytes(Queue<byte> queue)
+        public static byte[] QueueToBytes(this Queue<byte> queue)
         {
             var bytes = new byte[queue.Count];
             var index = 0;
