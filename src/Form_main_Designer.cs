@@ -178,11 +178,11 @@ namespace TorvaZa
                 if (buttonConnect.Text == "Disconnect")
                 {
                     StillConnected += 1;
-                    // Both timers are stopped while the queue drains, so a modal dialog raised by
-                    // a frame cannot let another tick re-enter this loop; they are re-enabled only
-                    // after the queue is empty.
+                    // The timer is stopped while the queue drains, so a modal dialog raised by a
+                    // frame cannot let another tick re-enter this loop; it is re-enabled only after
+                    // the queue is empty. TimerRTC is left running: restarting it on every tick
+                    // would keep its one-second check for lost data from ever coming.
                     TimerSerial.Enabled = false;
-                    TimerRTC.Enabled = false;
                     
                     DebugLogger.Log("Timer tick at " + DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                     
@@ -218,7 +218,6 @@ namespace TorvaZa
                         Watch06val = 0.995d* Watch06val + 0.005d*Watch06.ElapsedTicks;
                     }
                     TimerSerial.Enabled = true;
-                    TimerRTC.Enabled = true;
                 }
             }
         }

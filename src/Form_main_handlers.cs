@@ -93,6 +93,7 @@ namespace TorvaZa
                     SerialPort.PortName = ComboBoxCOM.Text.Split(' ')[0];
                     SerialPort.BaudRate = 115200;
                     SerialPort.Open();
+                    SerialPort.DiscardInBuffer(); // what the unit sent before the connection is stale
                 }
                 catch (Exception ex)
                 {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -60,5 +62,43 @@ namespace TorvaZa.Tests
         {
             typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
         }
+    }
+
+    /// <summary>
+    /// Answers the dialogs that open while the message loop runs, modal ones included: notes each one
+    /// (its form's type, and a message box's text), lets the test act on it, then presses its button
+    /// with the answer's text, or closes it.
+    /// </summary>
+    internal sealed class Dialogs : IDisposable
+    {
+        private readonly Timer _timer = new Timer { Interval = 50 };
+        private readonly HashSet<Form> _answered = new HashSet<Form>();
+
+        public Dialogs(Form main, string answer = "OK", Action<Form> onDialog = null)
+        {
+            _timer.Tick += (sender, e) =>
+            {
+                _answered.RemoveWhere(f => !f.Visible);
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && !_answered.Contains(f)).ToList())
+                {
+                    _answered.Add(dialog);
+                    var message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Seen.Add(message != null ? (string)message.GetValue(dialog) : dialog.GetType().Name);
+                    onDialog?.Invoke(dialog);
+                    var buttons = (dialog.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as Button[])
+                        ?? dialog.Controls.OfType<Button>().ToArray();
+                    var button = buttons.FirstOrDefault(b => b != null && b.Text.Replace("&", "") == answer && b.Visible);
+                    if (button != null)
+                        button.PerformClick();
+                    else
+                        dialog.Close();
+                }
+            };
+            _timer.Start();
+        }
+
+        public List<string> Seen { get; } = new List<string>();
+
+        public void Dispose() => _timer.Dispose();
     }
 }
