@@ -248,9 +248,17 @@ namespace TorvaZa
                 }
 
                 // The parser is built even when reading failed; it then uses whatever FileData
-                // held before. ValidImageSelected takes its result from FileWasParsed.
-                FWfileParser = new TriTextFileAdaptor(FileData, _interruptVectors, BRANCH_INSTRUCTION_LOW, BRANCH_INSTRUCTION_HIGH);
-                ValidImageSelected = FWfileParser.FileWasParsed;
+                // held before. ValidImageSelected takes its result from FileWasParsed. A file the
+                // parser refuses leaves the selection as it was and shows the parser's message.
+                try
+                {
+                    FWfileParser = new TriTextFileAdaptor(FileData, _interruptVectors, BRANCH_INSTRUCTION_LOW, BRANCH_INSTRUCTION_HIGH);
+                    ValidImageSelected = FWfileParser.FileWasParsed;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 

@@ -67,14 +67,14 @@ namespace TorvaZa.Tests
     /// <summary>
     /// Answers the dialogs that open while the message loop runs, modal ones included: notes each one
     /// (its form's type, and a message box's text), lets the test act on it, then presses its button
-    /// with the answer's text, or closes it.
+    /// with one of the answers' texts (OK when none is given), or closes it.
     /// </summary>
     internal sealed class Dialogs : IDisposable
     {
         private readonly Timer _timer = new Timer { Interval = 50 };
         private readonly HashSet<Form> _answered = new HashSet<Form>();
 
-        public Dialogs(Form main, string answer = "OK", Action<Form> onDialog = null)
+        public Dialogs(Form main, Action<Form> onDialog = null, params string[] answers)
         {
             _timer.Tick += (sender, e) =>
             {
@@ -87,7 +87,7 @@ namespace TorvaZa.Tests
                     onDialog?.Invoke(dialog);
                     var buttons = (dialog.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as Button[])
                         ?? dialog.Controls.OfType<Button>().ToArray();
-                    var button = buttons.FirstOrDefault(b => b != null && b.Text.Replace("&", "") == answer && b.Visible);
+                    var button = buttons.FirstOrDefault(b => b != null && (answers.Length == 0 ? new[] { "OK" } : answers).Contains(b.Text.Replace("&", "")) && b.Visible);
                     if (button != null)
                         button.PerformClick();
                     else
@@ -98,6 +98,14 @@ namespace TorvaZa.Tests
         }
 
         public List<string> Seen { get; } = new List<string>();
+
+        /// <summary>For a file dialog: types the path into its file name box.</summary>
+        public static Action<Form> FileName(string path) => dialog =>
+        {
+            var box = dialog.Controls.OfType<ComboBox>().SingleOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (box != null)
+                box.Text = path;
+        };
 
         public void Dispose() => _timer.Dispose();
     }
