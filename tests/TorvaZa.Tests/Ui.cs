@@ -107,6 +107,13 @@ namespace TorvaZa.Tests
                 box.Text = path;
         };
 
+        /// <summary>For a folder dialog: the folder chosen in its tree.</summary>
+        public static Action<Form> Folder(string path) => dialog =>
+        {
+            if (dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) is FolderBrowserDialog owner)
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, path);
+        };
+
         public void Dispose() => _timer.Dispose();
     }
 }
