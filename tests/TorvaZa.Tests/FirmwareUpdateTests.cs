@@ -53,7 +53,7 @@ namespace TorvaZa.Tests
 
         private void Choose(string path)
         {
-            using (new Dialogs(_form, Dialogs.FileName(path), "Open"))
+            using (new Dialogs(Dialogs.FileName(path), "Open"))
                 SelectImage.PerformClick();
         }
 
@@ -93,7 +93,7 @@ namespace TorvaZa.Tests
         public void SelectImageTakesOnlyTiTxtFiles()
         {
             ConnectToBootloader();
-            using (var dialogs = new Dialogs(_form, Dialogs.FileName(WriteFile("image.hex", ":10440000314000443F400000")), "Open", "OK"))
+            using (var dialogs = new Dialogs(Dialogs.FileName(WriteFile("image.hex", ":10440000314000443F400000")), "Open", "OK"))
             {
                 SelectImage.PerformClick();
                 Assert.Contains(dialogs.Seen, m => m.EndsWith("Incorrect file format, must be ti- txt"));
@@ -111,7 +111,7 @@ namespace TorvaZa.Tests
         {
             ConnectToBootloader();
             Choose(WriteFile("image.txt", Image));
-            using (var dialogs = new Dialogs(_form))
+            using (var dialogs = new Dialogs())
             {
                 Program.PerformClick();
                 Assert.Equal(new[] { "Programming Complete" }, dialogs.Seen);

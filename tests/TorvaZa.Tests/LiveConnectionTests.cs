@@ -131,7 +131,7 @@ namespace TorvaZa.Tests
         public void BatteryAndClippingWarningsHoldOffUntilTheModeChanges()
         {
             Open("--battery", "50", "--clip", "100000");
-            using (var dialogs = new Dialogs(_form, d => d.Controls.OfType<CheckBox>().Single().Checked = true))
+            using (var dialogs = new Dialogs(d => d.Controls.OfType<CheckBox>().Single().Checked = true))
             {
                 Connect();
                 Ui.Pump(1000);
@@ -148,7 +148,7 @@ namespace TorvaZa.Tests
         {
             OpenOn("COM7", "--bad", "20");
             using (var bluetooth = new Cable("COM5", "--bad", "20"))
-            using (var dialogs = new Dialogs(_form))
+            using (var dialogs = new Dialogs())
             {
                 _form.RadioButtonRS485.Checked = true;
                 _form.ComboBoxCOM.SelectedIndex = _form.ComboBoxCOM.FindString("COM7");
@@ -167,7 +167,7 @@ namespace TorvaZa.Tests
         public void DataStoppingForTwoSecondsPausesDisconnectsAndExplains()
         {
             Open("--stop", "1");
-            using (var dialogs = new Dialogs(_form))
+            using (var dialogs = new Dialogs())
             {
                 Connect();
                 Ui.Pump(6000, () => dialogs.Seen.Count > 0);

@@ -45,7 +45,7 @@ namespace TorvaZa.Tests
         {
             _form = _form ?? Ui.Open();
             _form.ButtonCONFIG.PerformClick();
-            using (var dialogs = new Dialogs(_form, Dialogs.FileName(path), answers.Concat(new[] { "Open", "OK" }).ToArray()))
+            using (var dialogs = new Dialogs(Dialogs.FileName(path), answers.Concat(new[] { "Open", "OK" }).ToArray()))
             {
                 FileButton.PerformClick();
                 return dialogs.Seen;
@@ -75,7 +75,7 @@ namespace TorvaZa.Tests
         public void LargeLogIsSplitWhenTheUserAgrees()
         {
             var seen = Load(WriteLog("large.bcn", Domain.Constants.MaxItemsInFile + 100), "Yes");
-            Assert.StartsWith("large.bcn is too large.", seen[1]);
+            Assert.Contains(seen, m => m.StartsWith("large.bcn is too large."));
             Assert.True(File.Exists(Path.Combine(_folder, "Original Files", "large.bcn")));
             Assert.False(File.Exists(Path.Combine(_folder, "large.bcn")));
             Assert.Equal(new[] { 76800, 100 }, new[] { "large 001.bcn", "large 002.bcn" }.Select(f => File.ReadAllLines(Path.Combine(_folder, f)).Length));
@@ -94,14 +94,14 @@ namespace TorvaZa.Tests
         public void FilesThatAreNotLogsAreRefused()
         {
             var seen = Load(TestHelper.CreateInvalidFile().FullPath.Replace('\\', '/'));
-            Assert.Contains("Error occurred at line 1.", seen[1]);
+            Assert.Contains(seen, m => m.Contains("Error occurred at line 1."));
             Assert.Equal("Load Data File", FileButton.Text);
             Assert.False(Service.IsRunning);
 
             var empty = Path.Combine(_folder, "empty.bcn");
             File.WriteAllText(empty, "");
             seen = Load(empty);
-            Assert.Equal("empty.bcn is empty", seen[1]);
+            Assert.Contains("empty.bcn is empty", seen);
             Assert.False(Service.IsRunning);
         }
 
@@ -110,9 +110,9 @@ namespace TorvaZa.Tests
         {
             _form = Ui.Open();
             _form.ButtonCONFIG.PerformClick();
-            using (new Dialogs(_form, Dialogs.Folder(_folder)))
+            using (new Dialogs(Dialogs.Folder(_folder)))
                 Ui.Get<Button>(_form, "SelectDataFolderButton").PerformClick();
-            using (new Dialogs(_form, null, "Cancel"))
+            using (new Dialogs(null, "Cancel"))
                 FileButton.PerformClick();
             Assert.Equal(_folder, Ui.Get<OpenFileDialog>(_form, "OpenDataFileDialog").InitialDirectory);
         }

@@ -24,7 +24,7 @@ namespace TorvaZa.Tests
             try
             {
                 form.ButtonCONFIG.PerformClick();
-                using (new Dialogs(form, Dialogs.Folder(_folder)))
+                using (new Dialogs(Dialogs.Folder(_folder)))
                     form.ButtonSelectFolder.PerformClick();
                 form.ButtonSnap.PerformClick();
 

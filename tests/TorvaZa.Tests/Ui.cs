@@ -65,7 +65,7 @@ namespace TorvaZa.Tests
     }
 
     /// <summary>
-    /// Answers the dialogs that open while the message loop runs, modal ones included: notes each one
+    /// Answers the modal dialogs that open while the message loop runs: notes each one
     /// (its form's type, and a message box's text), lets the test act on it, then presses its button
     /// with one of the answers' texts (OK when none is given), or closes it.
     /// </summary>
@@ -74,12 +74,12 @@ namespace TorvaZa.Tests
         private readonly Timer _timer = new Timer { Interval = 50 };
         private readonly HashSet<Form> _answered = new HashSet<Form>();
 
-        public Dialogs(Form main, Action<Form> onDialog = null, params string[] answers)
+        public Dialogs(Action<Form> onDialog = null, params string[] answers)
         {
             _timer.Tick += (sender, e) =>
             {
                 _answered.RemoveWhere(f => !f.Visible);
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Visible && !_answered.Contains(f)).ToList())
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !_answered.Contains(f)).ToList())
                 {
                     _answered.Add(dialog);
                     var message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
