@@ -26,8 +26,10 @@ namespace TorvaZa.Tests
             File.Delete(port);
             File.Delete(UnitEnd);
             _socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={port} pty,raw,echo=0,link={UnitEnd}") { UseShellExecute = false });
-            for (int i = 0; i < 200 && !(File.Exists(port) && File.Exists(UnitEnd)); i++)
+            for (int i = 0; i < 1000 && !(File.Exists(port) && File.Exists(UnitEnd)); i++)
                 Thread.Sleep(10);
+            if (!File.Exists(port) || !File.Exists(UnitEnd))
+                throw new TimeoutException("socat made no pty pair for " + port);
             if (unitOptions == null)
                 return;
             _unit = Process.Start(new ProcessStartInfo("mono", $"TorvaZa.Unit.exe --port {UnitEnd} {string.Join(" ", unitOptions)}")

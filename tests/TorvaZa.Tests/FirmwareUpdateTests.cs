@@ -51,10 +51,16 @@ namespace TorvaZa.Tests
             return path;
         }
 
-        private void Choose(string path)
+        /// <summary>Chooses the file in Select Image's dialog; gives the dialogs seen.</summary>
+        private List<string> Choose(string path)
         {
-            using (new Dialogs(Dialogs.FileName(path), "Open"))
+            // Select Image starts in the desktop folder, which a user's machine has.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            using (var dialogs = new Dialogs(Dialogs.FileName(path), "Open"))
+            {
                 SelectImage.PerformClick();
+                return dialogs.Seen;
+            }
         }
 
         /// <summary>The unit's memory as its printout of the blocks it received shows it.</summary>
@@ -93,11 +99,8 @@ namespace TorvaZa.Tests
         public void SelectImageTakesOnlyTiTxtFiles()
         {
             ConnectToBootloader();
-            using (var dialogs = new Dialogs(Dialogs.FileName(WriteFile("image.hex", ":10440000314000443F400000")), "Open", "OK"))
-            {
-                SelectImage.PerformClick();
-                Assert.Contains(dialogs.Seen, m => m.EndsWith("Incorrect file format, must be ti- txt"));
-            }
+            var seen = Choose(WriteFile("image.hex", ":10440000314000443F400000"));
+            Assert.Contains(seen, m => m.EndsWith("Incorrect file format, must be ti- txt"));
             Assert.False(Program.Enabled);
 
             var image = WriteFile("image.txt", Image);

@@ -131,7 +131,7 @@ namespace TorvaZa.Tests
         public void BatteryAndClippingWarningsHoldOffUntilTheModeChanges()
         {
             Open("--battery", "50", "--clip", "100000");
-            using (var dialogs = new Dialogs(d => d.Controls.OfType<CheckBox>().Single().Checked = true))
+            using (var dialogs = new Dialogs(d => d.Controls.OfType<CheckBox>().ToList().ForEach(box => box.Checked = true)))
             {
                 Connect();
                 Ui.Pump(1000);

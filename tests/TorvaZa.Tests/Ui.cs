@@ -19,6 +19,9 @@ namespace TorvaZa.Tests
         public static Form_main Open()
         {
             var form = new Form_main();
+            // A dialog that no test expects is answered after a while, so that it cannot hang the run.
+            var unexpected = new Dialogs(5000);
+            form.FormClosed += (sender, e) => unexpected.Dispose();
             form.Show();
             Pump(100);
             return form;
@@ -65,33 +68,42 @@ namespace TorvaZa.Tests
     }
 
     /// <summary>
-    /// Answers the modal dialogs that open while the message loop runs: notes each one
-    /// (its form's type, and a message box's text), lets the test act on it, then presses its button
-    /// with one of the answers' texts (OK when none is given), or closes it.
+    /// Answers the modal dialogs that open while the message loop runs, the innermost first: notes
+    /// each one (its form's type, and a message box's text), lets the test act on it, then presses its
+    /// button with one of the answers' texts or OK, or closes it; again on each tick until it is gone.
     /// </summary>
     internal sealed class Dialogs : IDisposable
     {
         private readonly Timer _timer = new Timer { Interval = 50 };
-        private readonly HashSet<Form> _answered = new HashSet<Form>();
+        private readonly Dictionary<Form, DateTime> _noted = new Dictionary<Form, DateTime>();
 
-        public Dialogs(Action<Form> onDialog = null, params string[] answers)
+        public Dialogs(Action<Form> onDialog = null, params string[] answers) : this(0, onDialog, answers)
+        {
+        }
+
+        /// <param name="patience">How long a dialog stays open before this answers it.</param>
+        public Dialogs(int patience, Action<Form> onDialog = null, params string[] answers)
         {
             _timer.Tick += (sender, e) =>
             {
-                _answered.RemoveWhere(f => !f.Visible);
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !_answered.Contains(f)).ToList())
+                foreach (var gone in _noted.Keys.Where(f => !f.Visible).ToList())
+                    _noted.Remove(gone);
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Enabled).ToList())
                 {
-                    _answered.Add(dialog);
                     var message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Seen.Add(message != null ? (string)message.GetValue(dialog) : dialog.GetType().Name);
+                    if (!_noted.ContainsKey(dialog))
+                    {
+                        _noted[dialog] = DateTime.Now;
+                        Seen.Add(message != null ? (string)message.GetValue(dialog) : dialog.GetType().Name);
+                    }
+                    if ((DateTime.Now - _noted[dialog]).TotalMilliseconds < patience)
+                        continue;
                     onDialog?.Invoke(dialog);
                     var buttons = (dialog.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as Button[])
                         ?? dialog.Controls.OfType<Button>().ToArray();
-                    var button = buttons.FirstOrDefault(b => b != null && (answers.Length == 0 ? new[] { "OK" } : answers).Contains(b.Text.Replace("&", "")) && b.Visible);
-                    if (button != null)
-                        button.PerformClick();
-                    else
-                        dialog.Close();
+                    var button = buttons.FirstOrDefault(b => b != null && answers.Concat(new[] { "OK" }).Contains(b.Text.Replace("&", "")) && b.Visible);
+                    // Posted, so that a dialog the answer opens does not stop this timer's ticks.
+                    dialog.BeginInvoke(button != null ? (Action)button.PerformClick : dialog.Close);
                 }
             };
             _timer.Start();
