@@ -54,8 +54,6 @@ namespace TorvaZa.Tests
         /// <summary>Chooses the file in Select Image's dialog; gives the dialogs seen.</summary>
         private List<string> Choose(string path)
         {
-            // Select Image starts in the desktop folder, which a user's machine has.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             using (var dialogs = new Dialogs(Dialogs.FileName(path), "Open"))
             {
                 SelectImage.PerformClick();
@@ -169,7 +167,7 @@ namespace TorvaZa.Tests
         [Fact]
         public void FrameCarriesLengthPayloadAndCrc()
         {
-            var form = new Form_main();
+            var form = Ui.Open();
             try
             {
                 var payload = System.Text.Encoding.ASCII.GetBytes("123456789");
@@ -179,7 +177,7 @@ namespace TorvaZa.Tests
             }
             finally
             {
-                form.Dispose();
+                form.Close();
             }
         }
     }

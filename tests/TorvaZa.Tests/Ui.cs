@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -16,6 +17,13 @@ namespace TorvaZa.Tests
     /// </summary>
     internal static class Ui
     {
+        static Ui()
+        {
+            // The program's file dialogs may start in the desktop folder, which a user's machine
+            // has; Mono's file dialog stalls when it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+        }
+
         public static Form_main Open()
         {
             var form = new Form_main();
