@@ -180,12 +180,10 @@ namespace TorvaZa
         {
             TimeMax = Math.Max(1, Math.Min(Domain.Constants.MaximumTimeBase, TimeMax));
             iGraphWidth = (int)(TimeMax * SWFS / NewDFT);
-            iTotalPixels = iGraphWidth * iGraphHeight;
             ChartIntensity.ChartAreas[0].AxisX.Minimum = 0;
             ChartIntensity.ChartAreas[0].AxisX.Maximum = TimeMax;
             ChartSignal.ChartAreas[0].AxisX.Minimum = iSignalDataWidth - iGraphWidth + 1;
             ChartSignal.ChartAreas[0].AxisX.Maximum = iSignalDataWidth;
-            ChartSignal.ChartAreas[0].AxisX.MinorGrid.Interval = SWFS / NewDFT;
         }
 
         private void Chart_MouseDown(object sender, MouseEventArgs e)
