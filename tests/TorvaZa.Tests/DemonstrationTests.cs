@@ -19,6 +19,8 @@ namespace TorvaZa.Tests
                 Assert.NotEmpty(form.ChartIntensity.Images);
                 Assert.Equal("Image1", form.ChartIntensity.ChartAreas[0].BackImage);
 
+                // The peak is read once the recording fills the whole DFT window, not only its newest part.
+                Assert.True(Ui.Pump(3000, () => Ui.Get<int>(form, "DFTexampleCount") >= Ui.Get<int>(form, "DFTN")));
                 form.ButtonSpectrum.PerformClick();
                 Assert.True(Ui.Pump(2000, () => form.ChartSpectrum.Series[0].Points.Count == 128));
                 var spectrum = form.ChartSpectrum.Series[0].Points.Select(p => p.YValues[0]).ToList();

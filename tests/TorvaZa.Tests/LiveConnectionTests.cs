@@ -51,7 +51,8 @@ namespace TorvaZa.Tests
             Assert.Equal(new object[] { "COM5 RalraTra" }, _form.ComboBoxCOM.Items.Cast<object>());
 
             _form.RadioButtonRS485.Checked = true;
-            Assert.Contains("/dev/ttyS0", _form.ComboBoxCOM.Items.Cast<string>());
+            var ports = new[] { "COM7 USB Serial Port (COM7)" }.Concat(System.IO.Ports.SerialPort.GetPortNames());
+            Assert.Equal(ports.OrderBy(p => p), _form.ComboBoxCOM.Items.Cast<string>().OrderBy(p => p));
             Assert.Equal("COM7 USB Serial Port (COM7)", _form.ComboBoxCOM.SelectedItem);
         }
 
@@ -235,6 +236,7 @@ namespace TorvaZa.Tests
         {
             Open();
             Connect();
+            Assert.True(_cable.WaitFor("K magnetic threshold 20")); // the last command that connecting sends
             _cable.ClearReceived();
             _form.ButtonPause.PerformClick();
             Ui.Pump(500);
