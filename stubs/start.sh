@@ -24,5 +24,5 @@ export LD_PRELOAD=$bin/libptyioctl.so TORVAZA_WMI_TABLE=$root/stubs/wmi.txt MONO
 if [ -n "${DISPLAY:-}" ]; then
   mono "$bin/TorvaZa.exe"
 else
-  xvfb-run -a mono "$bin/TorvaZa.exe"
+  xvfb-run -a -s -noreset mono "$bin/TorvaZa.exe"
 fi
