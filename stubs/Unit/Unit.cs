@@ -4,7 +4,8 @@
 // in version C, a magnetic difference; a config frame after "#" and "L"; the commands G, N, O, K, M1,
 // L and A/B/C change its state, which its next frames show. It sends version A frames until "M1";
 // --version A makes a unit that stays A, --version C one that starts as C. With --bootloader it
-// starts in its bootloader and answers the framed bootloader commands. It prints what it receives.
+// starts in its bootloader and answers the framed bootloader commands. It prints that its port is
+// open, then what it receives.
 //
 // mono TorvaZa.Unit.exe --port PATH [--version A|C] [--battery RAW] [--clip AMPLITUDE]
 //                       [--stop SECONDS] [--bad N] [--bootloader]
@@ -71,6 +72,7 @@ namespace TorvaZa.Unit
             }
             _input = new FileStream(port, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
             _output = new FileStream(port, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
+            Log($"port {port} open");
             SetFrequency(0, 10);
             SetFrequency(1, 20);
             SetFrequency(2, 30);

@@ -39,6 +39,12 @@ namespace TorvaZa.Tests
             });
             _unit.OutputDataReceived += (sender, e) => { lock (_received) if (e.Data != null) _received.Add(e.Data); };
             _unit.BeginOutputReadLine();
+            // The unit has opened its end before the program opens the port, so that the unit's start
+            // never races the program's connect.
+            for (int i = 0; i < 2000 && Received.Length == 0 && !_unit.HasExited; i++)
+                Thread.Sleep(10);
+            if (Received.Length == 0)
+                throw new TimeoutException("the unit did not open " + UnitEnd);
         }
 
         /// <summary>The far end's path, for tests that play the unit themselves.</summary>
