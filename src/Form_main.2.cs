@@ -384,6 +384,8 @@ namespace TorvaZa
             // A new bitmap is created on every draw and replaces the chart's named image, so the
             // heatmap is rebuilt in full each time.
             Bitmap TemplateBitmap = new Bitmap(iGraphWidth, iGraphHeight, PixelFormat.Format24bppRgb);
+            foreach (NamedImage image in ChartIntensity.Images)
+                image.Image.Dispose();
             ChartIntensity.Images.Clear();
             ChartIntensity.Images.Add(new NamedImage("Image1", TemplateBitmap));
 

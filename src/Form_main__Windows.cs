@@ -612,7 +612,7 @@ namespace TorvaZa
             {
                 ButtonCONFIG_Click(null, null);
             }
-            else if (Convert.ToUInt16(textBoxHWCAL.Text) > 255)
+            else if (Conversion.Val(textBoxHWCAL.Text) > 255)
             {
                 ButtonCONFIG_Click(null, null);
             }

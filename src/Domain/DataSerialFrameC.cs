@@ -35,9 +35,8 @@ namespace TorvaZa.Domain
             base.Populate(rawData);
 
             var gain = rawData[2];
-            // Removes both the flag bit and the offset of 10. This assumes the flag is set;
-            // without it the gain comes out negative.
-            Gain = (short)(gain - Constants.MAGNETIC_MASK - 10);
+            // Clears the flag bit where it is set, then removes the offset of 10.
+            Gain = (short)(BusinessRules.DecodeEncodedGainByte(gain) - 10);
 
             // Needs a frame of at least 7 bytes.
             MagneticDifference = Utils.BytesToInt16(RawData[MagneticDifferenceIndex], RawData[MagneticDifferenceIndex + 1]);

@@ -44,8 +44,9 @@ namespace TorvaZa.Infrastructure
 			// backup and the numbered files can take the original folder.
 			BackupFile(backupFolderName);
 			FileSplitter _fileSplitter = new FileSplitter(BackupFileName, maxItemsPerFile, fileNumberFormat);
-			// FileName becomes the first split file, or null if the splitter made none.
-			FileName = _fileSplitter.SplitFile(DataLogItemProvider, FileName.Path);
+			// A fresh provider over the loaded items, so that every item is split however far
+			// playback has read; FileName becomes the first split file.
+			FileName = _fileSplitter.SplitFile(new DataLogItemProvider(LogItems), FileName.Path);
 			LoadFile(FileName);
 		}
 

@@ -17,6 +17,10 @@ namespace TorvaZa.Tests
                 form.RadioButtonDemo.Checked = true;
                 Assert.True(Ui.Pump(3000, () => form.ChartSignal.Series[0].Points.Last().YValues[0] > 0));
                 Assert.NotEmpty(form.ChartIntensity.Images);
+                // Each draw replaces the heatmap's bitmap and frees the one before it.
+                var first = form.ChartIntensity.Images[0].Image;
+                Assert.True(Ui.Pump(2000, () => form.ChartIntensity.Images[0].Image != first));
+                Assert.Throws<ArgumentException>(() => first.Width);
                 Assert.Equal("Image1", form.ChartIntensity.ChartAreas[0].BackImage);
 
                 // The peak is read once the recording fills the whole DFT window, not only its newest part.

@@ -229,6 +229,11 @@ namespace TorvaZa.Tests
             Connect();
             _form.textBoxPW.Text = "calibrate";
             Assert.False(_form.textBoxHWCAL.Enabled);
+
+            // A value too large for any whole number type reloads the configuration, as any value above 255 does.
+            _form.textBoxHWCAL.Text = "70000";
+            Ui.Call(_form, "textBoxHWCAL_Validating", _form.textBoxHWCAL, new System.ComponentModel.CancelEventArgs());
+            Assert.True(Ui.Pump(2000, () => _form.textBoxHWCAL.Text == "128"));
         }
 
         [Fact]

@@ -161,6 +161,16 @@ namespace TorvaZa.Tests
             File.WriteAllText(empty, "");
             service.LoadFile(new FileName("empty.bcn", _folder));
             Assert.Equal("Loaded file is empty.", Assert.Throws<Exception>(() => service.SplitFile("Original Files", 10, "000")).Message);
+
+            // A file that has been played to its end still splits in full.
+            WriteLog("played.bcn", 250);
+            service.LoadFile(new FileName("played.bcn", _folder));
+            while (service.HasMoreDataItems)
+                Assert.NotNull(service.NextDataLogItem);
+            service.SplitFile("Original Files", 100, "00");
+            Assert.Equal("played 01.bcn", service.FileName.FullName);
+            Assert.Equal(100, service.TotalItems);
+            Assert.Equal(50, File.ReadAllLines(Path.Combine(_folder, "played 03.bcn")).Length);
         }
     }
 }
