@@ -536,6 +536,7 @@ namespace TorvaZa
             ActualX = GetDeviceCaps(hDC, 117);
             Factor = (double)ActualX / (double)LogicalX;
             cGraphics.ReleaseHdc();
+            cGraphics.Dispose();
 
             // Get scaling factor of primary display for z
             Screen primary = Screen.PrimaryScreen;
@@ -545,6 +546,7 @@ namespace TorvaZa
             ActualX = GetDeviceCaps(hDC, 117);
             double Factor2 = (double)ActualX / (double)LogicalX;
             cGraphics.ReleaseHdc();
+            cGraphics.Dispose();
 
             // prior to Win11 (or maybe in Win11 after update) the screenshot needs scaling according to display. 
             double Factorz = Factor;
@@ -570,11 +572,16 @@ namespace TorvaZa
             memoryGraphics.CopyFromScreen(new Point(x, y), new Point(0, 0), memoryImage.Size);
             memoryGraphics.Flush();
             memoryImage.Save(filename, ImageFormat.Png);
+            memoryGraphics.Dispose();
+            memoryImage.Dispose();
 
             // alert user screenshot had bneen saved
             NotifyIcon ni = new NotifyIcon();
             ni.Icon = My.Resources.Resources.IK_Blue_Icon;
             ni.Visible = true;
+            // The icon is there for the balloon alone, and goes with it.
+            ni.BalloonTipClosed += (sender, e) => ni.Dispose();
+            ni.BalloonTipClicked += (sender, e) => ni.Dispose();
             ni.ShowBalloonTip(2000, "RalraTra", "Screenshot saved to " + lblFolder.Text, ToolTipIcon.None);
 
             // alert user to use primary screen only

@@ -278,9 +278,8 @@ namespace TorvaZa
 
             if (!Form_battery_inst.Form_battery_CheckBoxDontShow.Checked)
             {
-                // Conversions.ToInteger rounds the one-decimal text, so a battery reading of 5.6 V
-                // becomes 6 and does not raise the warning.
-                var voltage = Conversions.ToInteger(textBoxHWVS.Text);
+                // The one-decimal text is compared as it is shown, so 5.9 V raises the warning.
+                var voltage = Conversions.ToDouble(textBoxHWVS.Text);
                 if (voltage < 6)
                 {
                     if (!Form_battery_inst.Visible)

@@ -290,8 +290,8 @@ namespace TorvaZa
                 return;
             var payload = new byte[] { RUN_APP };
             var frame1 = BuildFrame(ref payload);
-            // This overload waits for no reply and returns true on every path. A write failure
-            // shows up only as a message box.
+            // This overload waits for no reply; a write failure shows a message box and returns
+            // false.
             if (!SendFrame(ref frame1))
                 return;
             bootloader = false;
@@ -457,6 +457,7 @@ namespace TorvaZa
             catch
             {
                 MessageBox.Show("Communication Failed [SendFrame(Byte)]." + Environment.NewLine + Environment.NewLine + "Please try again.");
+                return false;
             }
 
             return true;

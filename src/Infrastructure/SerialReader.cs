@@ -184,6 +184,9 @@ namespace TorvaZa.Infrastructure
 				case SerialFrameType.Config:
 					DebugLogger.Log($"\tConfig frame ({_productVersion})", bytesForFrame);
 					break;
+				case SerialFrameType.EndOfConfig:
+					DebugLogger.Log($"\tEnd of config frame ({_productVersion})", bytesForFrame);
+					break;
 				default:
 					if (bytesForFrame.Length == 0)
 					{
