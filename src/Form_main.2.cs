@@ -579,9 +579,6 @@ namespace TorvaZa
             NotifyIcon ni = new NotifyIcon();
             ni.Icon = My.Resources.Resources.IK_Blue_Icon;
             ni.Visible = true;
-            // The icon is there for the balloon alone, and goes with it.
-            ni.BalloonTipClosed += (sender, e) => ni.Dispose();
-            ni.BalloonTipClicked += (sender, e) => ni.Dispose();
             ni.ShowBalloonTip(2000, "RalraTra", "Screenshot saved to " + lblFolder.Text, ToolTipIcon.None);
 
             // alert user to use primary screen only

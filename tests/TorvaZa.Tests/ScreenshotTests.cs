@@ -34,6 +34,8 @@ namespace TorvaZa.Tests
                     var border = SystemInformation.FrameBorderSize;
                     Assert.Equal(new Size(form.Width - 2 * border.Width, form.Height - border.Height), image.Size);
                 }
+                // A second screenshot replaces the first one's balloon.
+                form.ButtonSnap.PerformClick();
             }
             finally
             {
