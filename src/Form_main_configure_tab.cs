@@ -128,7 +128,7 @@ namespace TorvaZa
             }
         }
 
-        private TriTextFileAdaptor FWfileParser { get; set; }
+        private TiTxtFileAdaptor FWfileParser { get; set; }
 
         public ushort RESET_ADDR => _RESET_ADDR;
 
@@ -252,7 +252,7 @@ namespace TorvaZa
                 // parser refuses leaves the selection as it was and shows the parser's message.
                 try
                 {
-                    FWfileParser = new TriTextFileAdaptor(FileData, _interruptVectors, BRANCH_INSTRUCTION_LOW, BRANCH_INSTRUCTION_HIGH);
+                    FWfileParser = new TiTxtFileAdaptor(FileData, _interruptVectors, BRANCH_INSTRUCTION_LOW, BRANCH_INSTRUCTION_HIGH);
                     ValidImageSelected = FWfileParser.FileWasParsed;
                 }
                 catch (Exception ex)

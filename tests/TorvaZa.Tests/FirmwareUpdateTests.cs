@@ -145,7 +145,7 @@ namespace TorvaZa.Tests
             AssertRunningApplication();
         }
 
-        private static TriTextFileAdaptor Parse(string text, Dictionary<ushort, string[]> vectors) => new TriTextFileAdaptor(text, vectors, "30", "40");
+        private static TiTxtFileAdaptor Parse(string text, Dictionary<ushort, string[]> vectors) => new TiTxtFileAdaptor(text, vectors, "30", "40");
 
         [Fact]
         public void ParserLaysOutSegmentsAndVectors()

@@ -6,11 +6,11 @@ using System.Text.RegularExpressions;
 namespace TorvaZa.Helpers
 {
     /// <summary>
-    /// Parses a text firmware image into flat lists of hex byte strings. Segments start with '@'
+    /// Parses a TI-TXT firmware image into flat lists of hex byte strings. Segments start with '@'
     /// and a four-digit hex address. The last segment holds the interrupt vectors; the segments
     /// before it hold application data.
     /// </summary>
-    internal class TriTextFileAdaptor
+    internal class TiTxtFileAdaptor
     {
         #region Fields
 
@@ -47,7 +47,7 @@ namespace TorvaZa.Helpers
 
         #region Constructors
 
-        public TriTextFileAdaptor(string fileData, Dictionary<ushort, string[]> interruptVectors, string branchInstructionLow, string branchInstructionHigh)
+        public TiTxtFileAdaptor(string fileData, Dictionary<ushort, string[]> interruptVectors, string branchInstructionLow, string branchInstructionHigh)
         {
             this.fileData = fileData;
             this.interruptVectors = interruptVectors;
