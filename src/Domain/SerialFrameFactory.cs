@@ -7,7 +7,7 @@ namespace TorvaZa.Domain
     {
         #region Methods
 
-        public static ISerialFrame CreatePopulatedSerialFrameSerialFrame(byte[] bytesForFrame, SerialFrameType frameType, ProductVersion productVersion)
+        public static ISerialFrame CreatePopulatedSerialFrame(byte[] bytesForFrame, SerialFrameType frameType, ProductVersion productVersion)
         {
             ISerialFrame frame;
 

@@ -58,7 +58,7 @@ namespace TorvaZa.Infrastructure
 			WaitForEnoughBytesInBuffer();
 			var _getCommFrameTuple = GetBytesForFrame();
 			ISerialFrame _nextCommFrame = SerialFrameFactory
-				.CreatePopulatedSerialFrameSerialFrame(_getCommFrameTuple.Item1, _getCommFrameTuple.Item2, _getCommFrameTuple.Item3);
+				.CreatePopulatedSerialFrame(_getCommFrameTuple.Item1, _getCommFrameTuple.Item2, _getCommFrameTuple.Item3);
 
 			LogFrame(_getCommFrameTuple.Item3, _getCommFrameTuple.Item2, _getCommFrameTuple.Item1);
 

@@ -80,7 +80,7 @@ namespace TorvaZa.Tests
             Assert.Equal(new short[] { 4660, 5, -256 }, new[] { c.SampleADC, c.Gain, c.MagneticDifference });
             Assert.Equal(ProductVersion.C, c.MinimumUnitProductVersion);
             // The factory gives every version but A the C decoder: a gain byte without the flag keeps its gain.
-            var unflagged = (DataSerialFrameC)SerialFrameFactory.CreatePopulatedSerialFrameSerialFrame(new byte[] { 0, 1, 5 + 10, 100, 0x0D, 0, 2 }, SerialFrameType.Data, ProductVersion.B);
+            var unflagged = (DataSerialFrameC)SerialFrameFactory.CreatePopulatedSerialFrame(new byte[] { 0, 1, 5 + 10, 100, 0x0D, 0, 2 }, SerialFrameType.Data, ProductVersion.B);
             Assert.Equal(5, unflagged.Gain);
 
             var configC = Assert.IsType<ConfigSerialFrameC>(reader.NextFrame);
