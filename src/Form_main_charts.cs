@@ -53,21 +53,21 @@ namespace TorvaZa
 
                 // update Signal chart
                 // order of data load is important to ensure signal chart values match scaled values from signalaudio
-                ChartSignal.Series[0].Points.AddY(FRedVal[DataRead]);
-                ChartSignal.Series[1].Points.AddY(FBluVal[DataRead]);
-                ChartSignal.Series[2].Points.AddY(FGrnVal[DataRead]);
-                ChartSignal.Series[3].Points.AddY(FOraVal[DataRead]);
-                ChartSignal.Series[4].Points.AddY(FPurVal[DataRead]);
-                ChartSignal.Series[5].Points.AddY(FCyaVal[DataRead]);
-                ChartSignal.Series[6].Points.AddY(seriesMagData[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqRed].Points.AddY(FRedVal[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqBlu].Points.AddY(FBluVal[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqGrn].Points.AddY(FGrnVal[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqOra].Points.AddY(FOraVal[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqPur].Points.AddY(FPurVal[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqCya].Points.AddY(FCyaVal[DataRead]);
+                ChartSignal.Series[(int)SignalSeriesIndex.Magnetic].Points.AddY(seriesMagData[DataRead]);
 
-                ChartSignal.Series[0].Points.RemoveAt(0);
-                ChartSignal.Series[1].Points.RemoveAt(0);
-                ChartSignal.Series[2].Points.RemoveAt(0);
-                ChartSignal.Series[3].Points.RemoveAt(0);
-                ChartSignal.Series[4].Points.RemoveAt(0);
-                ChartSignal.Series[5].Points.RemoveAt(0);
-                ChartSignal.Series[6].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqRed].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqBlu].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqGrn].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqOra].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqPur].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqCya].Points.RemoveAt(0);
+                ChartSignal.Series[(int)SignalSeriesIndex.Magnetic].Points.RemoveAt(0);
 
                 ChartSignalUpdateYaxes();
 
@@ -198,22 +198,22 @@ namespace TorvaZa
         {
 
             // refresh the chart
-            ChartSignal.Series[0].Points.Clear();
-            ChartSignal.Series[1].Points.Clear();
-            ChartSignal.Series[2].Points.Clear();
-            ChartSignal.Series[3].Points.Clear();
-            ChartSignal.Series[4].Points.Clear();
-            ChartSignal.Series[5].Points.Clear();
-            ChartSignal.Series[6].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.FreqRed].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.FreqBlu].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.FreqGrn].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.FreqOra].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.FreqPur].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.FreqCya].Points.Clear();
+            ChartSignal.Series[(int)SignalSeriesIndex.Magnetic].Points.Clear();
             for (int iData = 0; iData < iSignalDataWidth; iData++)
             {
-                ChartSignal.Series[0].Points.AddY(0d);
-                ChartSignal.Series[1].Points.AddY(0d);
-                ChartSignal.Series[2].Points.AddY(0d);
-                ChartSignal.Series[3].Points.AddY(0d);
-                ChartSignal.Series[4].Points.AddY(0d);
-                ChartSignal.Series[5].Points.AddY(0d);
-                ChartSignal.Series[6].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqRed].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqBlu].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqGrn].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqOra].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqPur].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.FreqCya].Points.AddY(0d);
+                ChartSignal.Series[(int)SignalSeriesIndex.Magnetic].Points.AddY(0d);
             }
 
             for (int iData = 0; iData < iSignalDataWidth; iData++)
@@ -422,7 +422,7 @@ namespace TorvaZa
             // The heatmap row is inverted so that Y=0, the top pixel, reads the highest frequency
             // bin. The 8/Fres term skips the bins below 8 Hz. Example: Fres 0.5 with iGraphHeight
             // 50 gives 49 + 16 = 65 at the top and 16 at the bottom.
-            int targetMem = (int)(iGraphHeight - 1 + 8d / Fres); // must be integer due to indexing
+            int targetMem = (int)(iGraphHeight - 1 + iFmin / Fres); // must be integer due to indexing
 
             // this is the bitmap to be displayed
             for (int Y = 0; Y <= iGraphHeight - 1; Y++)
@@ -486,7 +486,7 @@ namespace TorvaZa
             iTotalPixels = iGraphWidth * iGraphHeight;
 
             // update vertical scaling to show 8-33HZ independent of Fres
-            ChartIntensity.ChartAreas[0].AxisY2.Minimum = 8 - Fres;
+            ChartIntensity.ChartAreas[0].AxisY2.Minimum = iFmin - Fres;
             ChartIntensity.ChartAreas[0].AxisY2.Maximum = 33 - Fres;
 
             // update major grid lines scaled to Y-axis custom label
@@ -495,8 +495,8 @@ namespace TorvaZa
 
             // update values for signal spectrum chart - need to match sample points to frequencies specified - trial and error
 
-            ChartSpectrum.ChartAreas[0].AxisX.Maximum = ((63d) / Fres) + 1;
-            ChartSpectrum.ChartAreas[0].AxisX.Minimum = (0d) / Fres + 1;
+            ChartSpectrum.ChartAreas[0].AxisX.Maximum = (Fmax / Fres) + 1;
+            ChartSpectrum.ChartAreas[0].AxisX.Minimum = Fmin / Fres + 1;
 
             // number of custom labels required - about 8 specified
             int ilabel = (int)((ChartSpectrum.ChartAreas[0].AxisX.Maximum - ChartSpectrum.ChartAreas[0].AxisX.Minimum) / 12.5);
@@ -640,7 +640,7 @@ namespace TorvaZa
                         TextBox argTextBoxF = TextBoxFRed;
                         TextBoxF_TextChanged_Do(ref DSbuffRed, ref argTextBoxF, ref FRed);
                         TextBoxFRed = argTextBoxF;
-                        ChartSignalSeriesClear(index: 0, ref FRedVal);
+                        ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqRed, ref FRedVal);
                         break;
                     }
 
@@ -649,7 +649,7 @@ namespace TorvaZa
                         TextBox argTextBoxF1 = TextBoxFBlu;
                         TextBoxF_TextChanged_Do(ref DSbuffBlu, ref argTextBoxF1, ref FBlu);
                         TextBoxFBlu = argTextBoxF1;
-                        ChartSignalSeriesClear(index: 1, ref FBluVal);
+                        ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqBlu, ref FBluVal);
                         break;
                     }
 
@@ -658,7 +658,7 @@ namespace TorvaZa
                         TextBox argTextBoxF2 = TextBoxFGrn;
                         TextBoxF_TextChanged_Do(ref DSbuffGrn, ref argTextBoxF2, ref FGrn);
                         TextBoxFGrn = argTextBoxF2;
-                        ChartSignalSeriesClear(index: 2, ref FGrnVal);
+                        ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqGrn, ref FGrnVal);
                         break;
                     }
 
@@ -667,7 +667,7 @@ namespace TorvaZa
                         TextBox argTextBoxF3 = TextBoxFOra;
                         TextBoxF_TextChanged_Do(ref DSbuffOra, ref argTextBoxF3, ref FOra);
                         TextBoxFOra = argTextBoxF3;
-                        ChartSignalSeriesClear(index: 3, ref FOraVal);
+                        ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqOra, ref FOraVal);
                         break;
                     }
 
@@ -676,7 +676,7 @@ namespace TorvaZa
                         TextBox argTextBoxF4 = TextBoxFPur;
                         TextBoxF_TextChanged_Do(ref DSbuffPur, ref argTextBoxF4, ref FPur);
                         TextBoxFPur = argTextBoxF4;
-                        ChartSignalSeriesClear(index: 4, ref FPurVal);
+                        ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqPur, ref FPurVal);
                         break;
                     }
 
@@ -685,7 +685,7 @@ namespace TorvaZa
                         TextBox argTextBoxF5 = TextBoxFCya;
                         TextBoxF_TextChanged_Do(ref DSbuffCya, ref argTextBoxF5, ref FCya);
                         TextBoxFCya = argTextBoxF5;
-                        ChartSignalSeriesClear(index: 5, ref FCyaVal);
+                        ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqCya, ref FCyaVal);
                         break;
                     }
             }

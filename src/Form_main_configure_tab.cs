@@ -636,14 +636,14 @@ namespace TorvaZa
             {
                 // The value is clamped to 5..99 and offset by 10 before sending, so the device
                 // gets 15..109. Example: "3" sends 15 and "50" sends 60.
-                if (magThreshold < 5)
+                if (magThreshold < Domain.Constants.MIN_MAG_THRESHOLD)
                 {
-                    magThreshold = 5;
+                    magThreshold = Domain.Constants.MIN_MAG_THRESHOLD;
                 }
 
-                if (magThreshold > 99)
+                if (magThreshold > Domain.Constants.MAX_MAG_THRESHOLD)
                 {
-                    magThreshold = 99;
+                    magThreshold = Domain.Constants.MAX_MAG_THRESHOLD;
                 }
 
                 magThreshold += 10;
@@ -655,7 +655,7 @@ namespace TorvaZa
         private void magCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             // Series 6 of ChartSignal holds the magnetic data.
-            const int magChartIndex = 6;
+            const int magChartIndex = (int)SignalSeriesIndex.Magnetic;
 
             // Clear mag-based data series if user checks the box.
             if (magCheckBox.Checked)
@@ -738,9 +738,9 @@ namespace TorvaZa
         {
             // 76800 items matches the 600 s in the message, which gives 128 items per second.
             // Example: 200000 items gives Ceiling(200000/76800) = 3 files.
-            const int MaximumNumberOfItemsToDisplay = 76800;
+            const int MaximumNumberOfItemsToDisplay = Domain.Constants.MaxItemsInFile;
             var NumberOfFiles = (int)Math.Ceiling((decimal)TotalItems / MaximumNumberOfItemsToDisplay);
-            var message = new StringBuilder(string.Format("{0} is too large. Only the last {1} seconds will be displayed.\n\n", fileName.FullName, 600));
+            var message = new StringBuilder(string.Format("{0} is too large. Only the last {1} seconds will be displayed.\n\n", fileName.FullName, Domain.Constants.MaximumTimeBase));
             message.AppendLine("Would you like to do the following?");
             message.AppendLine(" - Back up the original file to a subfolder called 'Original Files'");
             message.AppendLine(string.Format(" - Split the original file into {0} files", NumberOfFiles));
@@ -754,11 +754,11 @@ namespace TorvaZa
             {
                 DataFileService.LoadFile(fileName);
                 // If file is larger than MaximumReceivingIntervalInSec, then show some options to user.
-                if (DataFileService.TotalItems > 76800)
+                if (DataFileService.TotalItems > Domain.Constants.MaxItemsInFile)
                 {
                     if (ShowSplitFileMessageBox(fileName, DataFileService.TotalItems) == DialogResult.Yes)
                     {
-                        DataFileService.SplitFile("Original Files", 76800, "000");
+                        DataFileService.SplitFile("Original Files", Domain.Constants.MaxItemsInFile, "000");
                     }
                 }
 
@@ -830,7 +830,7 @@ namespace TorvaZa
             // this batch is finished. Each tick handles at most 256 items.
             TimerFileData.Enabled = false;
             int counter = 0;
-            while (DataFileService.IsRunning && DataFileService.HasMoreDataItems && counter < 256)
+            while (DataFileService.IsRunning && DataFileService.HasMoreDataItems && counter < Domain.Constants.FileDataItemLoadIncrement)
             {
                 counter++;
                 DataLogItem dataLogItem = DataFileService.NextDataLogItem;

@@ -184,7 +184,7 @@ namespace TorvaZa
                     // would keep its one-second check for lost data from ever coming.
                     TimerSerial.Enabled = false;
                     
-                    DebugLogger.Log("Timer tick at " + DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                    DebugLogger.Log("Timer tick at " + DateTime.UtcNow.ToString(Domain.Constants.DATE_FORMAT));
                     
                     while (SerialReader.HasDataToProcess)
                     {
@@ -721,10 +721,10 @@ namespace TorvaZa
             // STANDARD DFT WITH WINDOW FUNCTION
 
             Watch01.Restart(); // DFT
-            iconv1 = (int)(0 / Fres);
+            iconv1 = (int)(Fmin / Fres);
             // Only bins from 0 Hz to 63 Hz are calculated; bins above that keep stale or zero
             // values in DFTmag.
-            iconv2 = (int)(63 / Fres);
+            iconv2 = (int)(Fmax / Fres);
             for (i1 = iconv1; i1 <= iconv2; i1++)
             {
                 var loopTo1 = DFTN - 1;

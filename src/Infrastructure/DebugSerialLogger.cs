@@ -1,3 +1,4 @@
+using TorvaZa.Domain;
 using TorvaZa.Infrastructure.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -19,7 +20,7 @@ namespace TorvaZa.Infrastructure
 
 		public bool IsEnabled { get; set; }
 
-		private string _currentTimeString => DateTime.UtcNow.ToString("yyyy-MM-dd_HH-mm-ss-fff");
+		private string _currentTimeString => DateTime.UtcNow.ToString(Constants.DATE_FORMAT_FOR_FILE_NAME);
 		private string FileName { get; set; }
 		private Queue<string> _messageQueue = new Queue<string>();
 
