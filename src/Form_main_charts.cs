@@ -335,7 +335,7 @@ namespace TorvaZa
             dFTq2 = 0.0d;
 
             // offset zero to match wikipedia code
-            for (int iDFT = 0, loopTo = DFTN - 1; iDFT <= loopTo; iDFT++)
+            for (int iDFT = 0; iDFT < DFTN; iDFT++)
             {
                 dFTq0 = dFTkval * dFTq1 - dFTq2 + DFTwindow[iDFT];
                 dFTq2 = dFTq1;
@@ -478,7 +478,7 @@ namespace TorvaZa
         private void UpdateAxisX()
         {
             // Expand frequency chart to same scale as signal chart
-            ChartRaw.ChartAreas[0].AxisX.Maximum = (int)DFTN;
+            ChartRaw.ChartAreas[0].AxisX.Maximum = DFTN;
 
             // Update Intensity chart
             // iGraphheight is the number of frequencies on the vertical axis.
@@ -505,10 +505,10 @@ namespace TorvaZa
             ChartSpectrum.ChartAreas[0].AxisX.CustomLabels.Clear();
 
             // add additional custom labels 'i' Hz apart
-            for (int i = (int)ChartSpectrum.ChartAreas[0].AxisX.Minimum, loopTo = (int)ChartSpectrum.ChartAreas[0].AxisX.Maximum; ilabel < 0 ? i >= loopTo : i <= loopTo; i += ilabel)
+            for (int i = (int)ChartSpectrum.ChartAreas[0].AxisX.Minimum; i <= (int)ChartSpectrum.ChartAreas[0].AxisX.Maximum; i += ilabel)
             {
                 // A label at point i shows frequency Fres*(i-1), because point 1 is 0 Hz.
-                ChartSpectrum.ChartAreas[0].AxisX.CustomLabels.Add(i - (int)inumberOfColours, i + inumberOfColours, Math.Round(Fres * (i - 1), 2) + "Hz", 0, LabelMarkStyle.None);
+                ChartSpectrum.ChartAreas[0].AxisX.CustomLabels.Add(i - inumberOfColours, i + inumberOfColours, Math.Round(Fres * (i - 1), 2) + "Hz", 0, LabelMarkStyle.None);
             }
 
             ChartSpectrum.ChartAreas[0].AxisX.Interval = (1d) / Fres;
@@ -637,61 +637,49 @@ namespace TorvaZa
             {
                 case var @case when @case == (TextBoxFRed.Name ?? ""):
                     {
-                        TextBox argTextBoxF = TextBoxFRed;
-                        TextBoxF_TextChanged_Do(ref DSbuffRed, ref argTextBoxF, ref FRed);
-                        TextBoxFRed = argTextBoxF;
+                        TextBoxF_TextChanged_Do(ref DSbuffRed, TextBoxFRed, ref FRed);
                         ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqRed, ref FRedVal);
                         break;
                     }
 
                 case var case1 when case1 == (TextBoxFBlu.Name ?? ""):
                     {
-                        TextBox argTextBoxF1 = TextBoxFBlu;
-                        TextBoxF_TextChanged_Do(ref DSbuffBlu, ref argTextBoxF1, ref FBlu);
-                        TextBoxFBlu = argTextBoxF1;
+                        TextBoxF_TextChanged_Do(ref DSbuffBlu, TextBoxFBlu, ref FBlu);
                         ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqBlu, ref FBluVal);
                         break;
                     }
 
                 case var case2 when case2 == (TextBoxFGrn.Name ?? ""):
                     {
-                        TextBox argTextBoxF2 = TextBoxFGrn;
-                        TextBoxF_TextChanged_Do(ref DSbuffGrn, ref argTextBoxF2, ref FGrn);
-                        TextBoxFGrn = argTextBoxF2;
+                        TextBoxF_TextChanged_Do(ref DSbuffGrn, TextBoxFGrn, ref FGrn);
                         ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqGrn, ref FGrnVal);
                         break;
                     }
 
                 case var case3 when case3 == (TextBoxFOra.Name ?? ""):
                     {
-                        TextBox argTextBoxF3 = TextBoxFOra;
-                        TextBoxF_TextChanged_Do(ref DSbuffOra, ref argTextBoxF3, ref FOra);
-                        TextBoxFOra = argTextBoxF3;
+                        TextBoxF_TextChanged_Do(ref DSbuffOra, TextBoxFOra, ref FOra);
                         ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqOra, ref FOraVal);
                         break;
                     }
 
                 case var case4 when case4 == (TextBoxFPur.Name ?? ""):
                     {
-                        TextBox argTextBoxF4 = TextBoxFPur;
-                        TextBoxF_TextChanged_Do(ref DSbuffPur, ref argTextBoxF4, ref FPur);
-                        TextBoxFPur = argTextBoxF4;
+                        TextBoxF_TextChanged_Do(ref DSbuffPur, TextBoxFPur, ref FPur);
                         ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqPur, ref FPurVal);
                         break;
                     }
 
                 case var case5 when case5 == (TextBoxFCya.Name ?? ""):
                     {
-                        TextBox argTextBoxF5 = TextBoxFCya;
-                        TextBoxF_TextChanged_Do(ref DSbuffCya, ref argTextBoxF5, ref FCya);
-                        TextBoxFCya = argTextBoxF5;
+                        TextBoxF_TextChanged_Do(ref DSbuffCya, TextBoxFCya, ref FCya);
                         ChartSignalSeriesClear(index: (int)SignalSeriesIndex.FreqCya, ref FCyaVal);
                         break;
                     }
             }
         }
 
-        private void TextBoxF_TextChanged_Do(ref SecondaryBuffer DSbuff, ref TextBox TextBoxF, ref float Ftarget)
+        private void TextBoxF_TextChanged_Do(ref SecondaryBuffer DSbuff, TextBox TextBoxF, ref float Ftarget)
         {
             double dF = 0d;
             SecondaryBuffer DSdummy = null;
@@ -711,7 +699,7 @@ namespace TorvaZa
                         // The buffer holds two 16-bit samples played in a loop, so the sample rate
                         // sets the tone. Example: dF 10 gives 1000 samples/s. A target below 1 Hz
                         // uses inumberOfColours as the rate instead.
-                        wvFormat.SamplesPerSecond = dF < 1d ? (int)inumberOfColours : (int)(dF * 100d);
+                        wvFormat.SamplesPerSecond = dF < 1d ? inumberOfColours : (int)(dF * 100d);
 
                         wvFormat.BitsPerSample = 16;
                         // 16-bit

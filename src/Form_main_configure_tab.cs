@@ -95,9 +95,8 @@ namespace TorvaZa
 
         private void CheckBoxDebug_CheckedChanged(object sender, EventArgs e)
         {
-            // Late-bound comparison of the check state with false; the debug group shows only
-            // while the box is checked.
-            if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(CheckBoxDebug.Checked, false, false)))
+            // The debug group shows only while the box is checked.
+            if (!CheckBoxDebug.Checked)
             {
                 GroupBoxDebug.Visible = false;
             }
@@ -279,7 +278,7 @@ namespace TorvaZa
             var payload1 = new byte[] { ERASE_APP };
             var frame = BuildFrame(ref payload1);
             // An acknowledgement is the single byte 0.
-            if (!SendFrame(ref frame, Conversions.ToByte("0")))
+            if (!SendFrame(ref frame, 0))
                 return;
             Thread.Sleep(5000);
             if (!SendData(APPLICATION_START_ADDR, FWfileParser.ApplicationData))
@@ -312,34 +311,29 @@ namespace TorvaZa
 
             // LRC computed over payload only - starting and ending offset adjust accordingly
             ushort lrc = 65535;
+            // LRC computed over payload only - skip start and CRC bytes
+            for (int i = 2; i <= frame.Length - 3; i++)
             {
-                var withBlock = frame;
-                // LRC computed over payload only - skip start and CRC bytes
-                for (int i = 2, loopTo = withBlock.Length - 3; i <= loopTo; i++)
-                {
-                    // Folds the next byte into the high half of the register; the inner loop then
-                    // shifts out its 8 bits.
-                    lrc = (ushort)(lrc ^ Conversions.ToInteger(withBlock[i]) << 8);
+                // Folds the next byte into the high half of the register; the inner loop then
+                // shifts out its 8 bits.
+                lrc = (ushort)(lrc ^ frame[i] << 8);
 
-                    for (int j = 0; j <= 7; j++)
+                for (int j = 0; j <= 7; j++)
+                {
+                    if ((lrc & 0x8000) != 0)
                     {
-                        if ((lrc & 0x8000) != 0)
-                        {
-                            lrc = (ushort)(lrc << 1 ^ polynomial);
-                        }
-                        else
-                        {
-                            lrc <<= 1;
-                        }
+                        lrc = (ushort)(lrc << 1 ^ polynomial);
+                    }
+                    else
+                    {
+                        lrc <<= 1;
                     }
                 }
-
-                {
-                    // The CRC is stored little-endian: low byte first, high byte last.
-                    withBlock[withBlock.Length - 2] = (byte)(lrc & (int)255L);
-                    withBlock[withBlock.Length - 1] = (byte)(lrc >> (int)8L);
-                }
             }
+
+            // The CRC is stored little-endian: low byte first, high byte last.
+            frame[frame.Length - 2] = (byte)(lrc & 255);
+            frame[frame.Length - 1] = (byte)(lrc >> 8);
         }
 
         /// <summary>
@@ -366,16 +360,13 @@ namespace TorvaZa
                 }
                 // The payload is a 4-byte header (command, address low, address high, 0) followed
                 // by i data bytes.
-                var payload = new byte[4 + i - 1 + 1];
-                {
-                    var b = payload;
-                    b[0] = RX_DATA_BLOCK;
-                    b[1] = (byte)(currAddress & 255);
-                    b[2] = (byte)((currAddress & 65280) >> 8);
-                    b[3] = 0;
-                }
+                var payload = new byte[4 + i];
+                payload[0] = RX_DATA_BLOCK;
+                payload[1] = (byte)(currAddress & 255);
+                payload[2] = (byte)((currAddress & 65280) >> 8);
+                payload[3] = 0;
 
-                for (int j = 0, loopTo = i - 1; j <= loopTo; j++)
+                for (int j = 0; j < i; j++)
                 {
                     // Each item is parsed as base-16, e.g. "3F" gives 63.
                     payload[j + 4] = Convert.ToByte(dataQueue.Dequeue(), 16);
@@ -387,7 +378,7 @@ namespace TorvaZa
                 // The address always moves on by 16, even after a short final block. It is a
                 // ushort, so it wraps past 65535.
                 currAddress += 16;
-                if (!SendFrame(ref frame, Conversions.ToByte("0")))
+                if (!SendFrame(ref frame, 0))
                     return false;
             }
 
@@ -401,16 +392,10 @@ namespace TorvaZa
         private byte[] BuildFrame(ref byte[] payload)
         {
             var frame = new byte[payload.Length + 4];
-            {
-                {
-                    var withBlock = frame;
-                    withBlock[0] = 0x80;
-                    withBlock[1] = (byte)payload.Length;
-                }
-
-                payload.CopyTo(frame, 2);
-                CRCCalc(ref frame);
-            }
+            frame[0] = 0x80;
+            frame[1] = (byte)payload.Length;
+            payload.CopyTo(frame, 2);
+            CRCCalc(ref frame);
 
             return frame;
         }
@@ -423,29 +408,26 @@ namespace TorvaZa
         private bool SendFrame(ref byte[] frame, byte expectedResponse)
         {
             SerialPort.ReadTimeout = 5000;
+            int responseAttempts = 5;
+            while (responseAttempts > 0)
             {
-                var withBlock = SerialPort;
-                int responseAttempts = 5;
-                while (responseAttempts > 0)
+                try
                 {
-                    try
-                    {
-                        withBlock.Write(frame, 0, frame.Length);
-                        Thread.Sleep(100);
-                        if ((byte)withBlock.ReadByte() == expectedResponse)
-                            return true;
-                        responseAttempts -= 1;
-                    }
-                    catch (Exception)
-                    {
-                        responseAttempts -= 1;
-                    }
+                    SerialPort.Write(frame, 0, frame.Length);
+                    Thread.Sleep(100);
+                    if ((byte)SerialPort.ReadByte() == expectedResponse)
+                        return true;
+                    responseAttempts -= 1;
                 }
-
-                // if we get here, the number of sendFrame attempts has expired
-                MessageBox.Show("Communication Failed [SendFrame(Byte,Byte)]." + Environment.NewLine + Environment.NewLine + "Please try again.");
-                return false;
+                catch (Exception)
+                {
+                    responseAttempts -= 1;
+                }
             }
+
+            // if we get here, the number of sendFrame attempts has expired
+            MessageBox.Show("Communication Failed [SendFrame(Byte,Byte)]." + Environment.NewLine + Environment.NewLine + "Please try again.");
+            return false;
         }
 
         private bool SendFrame(ref byte[] frame)
@@ -465,34 +447,31 @@ namespace TorvaZa
 
         /// <summary>
         /// One attempt only. It reads exactly 16 reply bytes into the text box as characters and
-        /// returns the first byte, or 0 on failure. The 17th array slot is never filled.
+        /// returns the first byte, or 0 on failure.
         /// </summary>
         private byte GetBootloaderName(ref byte[] frame)
         {
             SerialPort.ReadTimeout = 5000;
+            int responseAttempts = 1;
+            while (responseAttempts > 0)
             {
-                var withBlock = SerialPort;
-                int responseAttempts = 1;
-                while (responseAttempts > 0)
+                try
                 {
-                    try
-                    {
-                        withBlock.Write(frame, 0, frame.Length);
-                        // Gives the device 1 s to queue the whole name before the blocking reads
-                        // begin.
-                        Thread.Sleep(1000);
-                        textBoxFWbootloader.Text = "";
-                        var inChars = new byte[16 + 1];
-                        for (int i = 0; i <= 15; i++)
-                            inChars[i] = Conversions.ToByte(withBlock.ReadByte());
-                        for (int i = 0; i <= 15; i++)
-                            textBoxFWbootloader.Text += char.ConvertFromUtf32(inChars[i]);
-                        return inChars[0];
-                    }
-                    catch (Exception)
-                    {
-                        responseAttempts -= 1;
-                    }
+                    SerialPort.Write(frame, 0, frame.Length);
+                    // Gives the device 1 s to queue the whole name before the blocking reads
+                    // begin.
+                    Thread.Sleep(1000);
+                    textBoxFWbootloader.Text = "";
+                    var inChars = new byte[16];
+                    for (int i = 0; i <= 15; i++)
+                        inChars[i] = Conversions.ToByte(SerialPort.ReadByte());
+                    for (int i = 0; i <= 15; i++)
+                        textBoxFWbootloader.Text += char.ConvertFromUtf32(inChars[i]);
+                    return inChars[0];
+                }
+                catch (Exception)
+                {
+                    responseAttempts -= 1;
                 }
             }
 
@@ -609,7 +588,7 @@ namespace TorvaZa
         /// </summary>
         private void textBoxHWCAL_Validating(object sender, CancelEventArgs e)
         {
-            if (Operators.CompareString(textBoxHWCAL.Text, "", false) == 0)
+            if (textBoxHWCAL.Text == "")
             {
                 ButtonCONFIG_Click(null, null);
             }
@@ -721,7 +700,7 @@ namespace TorvaZa
             GroupBoxCON.Enabled = false;
 
             // Stop real-time data collection.
-            if (Conversions.ToBoolean(Operators.AndObject(Pause, Operators.NotObject(bootloader))))
+            if (Pause & !bootloader)
             {
                 ButtonPause_click(null, null);
                 if (Audio)

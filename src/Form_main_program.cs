@@ -81,18 +81,14 @@ namespace TorvaZa
                 if (DSbuffCya is object)
                     DSbuffCya.Volume = -10000;
 
-                // This switch only checks that the first raw series exists before binding the
-                // frozen buffers to the charts.
-                switch (ChartRaw.Series[0])
+                // This only checks that the first raw series exists before binding the frozen
+                // buffers to the charts.
+                if (ChartRaw.Series[0] is object)
                 {
-                    case var case1 when case1 is object:
-                        {
-                            ChartRaw.Series[0].Points.DataBindY(DFTraw);
-                            ChartRawUpdateYaxis();
-                            ChartSpectrum.Series[0].Points.DataBindY(DFTmag);
-                            ChartSpectrumUpdateYaxis();
-                            break;
-                        }
+                    ChartRaw.Series[0].Points.DataBindY(DFTraw);
+                    ChartRawUpdateYaxis();
+                    ChartSpectrum.Series[0].Points.DataBindY(DFTmag);
+                    ChartSpectrumUpdateYaxis();
                 }
             }
             else // DATA SCROLLING
@@ -308,18 +304,16 @@ namespace TorvaZa
 
         private void PopulateSampleArrays(short emSample, int magneticDifference)
         {
-            var loopTo = DFTN - 1;
             // A sliding window over the newest DFTN samples: everything shifts down one place and
             // the newest sample goes at the end, at a cost of DFTN copies for each sample.
-            for (int i = 1; i <= loopTo; i++)
+            for (int i = 1; i < DFTN; i++)
             {
                 DFTsample[i - 1] = DFTsample[i];
             }
 
             DFTsample[DFTN - 1] = emSample;
 
-            var loopTo1 = iSignalDataWidth;
-            for (int i = 1; i < loopTo1; i++)
+            for (int i = 1; i < iSignalDataWidth; i++)
             {
                 rawMagData[i - 1] = rawMagData[i];
             }
@@ -550,7 +544,6 @@ namespace TorvaZa
                                 foreach (System.Management.ManagementObject queryObj2 in searcher2.Get())
                                 {
                                     string Name2 = Conversions.ToString(queryObj2["Name"]);
-                                    string KeyName = Conversions.ToString(queryObj2["DeviceID"]);
                                     if (Name2.Contains("COM"))
                                     {
                                         string[] Temp2;
@@ -566,8 +559,7 @@ namespace TorvaZa
 
                 // Every system serial port is also listed after the FTDI entries, so an FTDI port
                 // can appear twice.
-                var loopTo = My.MyProject.Computer.Ports.SerialPortNames.Count - 1;
-                for (int i = 0; i <= loopTo; i++)
+                for (int i = 0; i < My.MyProject.Computer.Ports.SerialPortNames.Count; i++)
                     ComboBoxCOM.Items.Add(My.MyProject.Computer.Ports.SerialPortNames[i]);
                 if (ComboBoxCOM.Items.Count > 0)
                 {
@@ -674,13 +666,11 @@ namespace TorvaZa
         void DFTCoeff()
         {
             // REAL/IMAGINARY COEFFICIENTS - Real/Imag part of a complex number is cos/sin that can be used as a base to reconstruct the signal
-            var loopTo1 = DFTN - 1;
             // A full N×N table of cos and sin values is stored, so memory grows with the square of
             // DFTN; for example, 1024 points gives two arrays of one million doubles each.
-            for (int i1 = 0; i1 <= loopTo1; i1++)
+            for (int i1 = 0; i1 < DFTN; i1++)
             {
-                var loopTo = DFTN - 1;
-                for (int i2 = 0; i2 <= loopTo; i2++)
+                for (int i2 = 0; i2 < DFTN; i2++)
                 {
                     dftCos[i1, i2] = Math.Cos(2d * Math.PI * i1 * i2 / DFTN);
                     dftSin[i1, i2] = Math.Sin(2d * Math.PI * i1 * i2 / DFTN);
@@ -707,8 +697,7 @@ namespace TorvaZa
                 DFTraw[i2] = DFTsample[i2];
             }
 
-            var loopTo = DFTN - 1;
-            for (i2 = 0; i2 <= loopTo; i2++)
+            for (i2 = 0; i2 < DFTN; i2++)
             {
                 if (CheckBoxSWWindow.Checked == true)
                 {
@@ -727,8 +716,7 @@ namespace TorvaZa
             iconv2 = (int)(Fmax / Fres);
             for (i1 = iconv1; i1 <= iconv2; i1++)
             {
-                var loopTo1 = DFTN - 1;
-                for (i2 = 0; i2 <= loopTo1; i2++)
+                for (i2 = 0; i2 < DFTN; i2++)
                 {
                     Real[i1] = Real[i1] + DFTwindow[i2] * dftCos[i1, i2];
                     Imag[i1] = Imag[i1] + DFTwindow[i2] * dftSin[i1, i2];

@@ -1,4 +1,3 @@
-using TorvaZa.Domain.BaseClass;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +15,7 @@ namespace TorvaZa.Infrastructure.DataLogging
 
 		public FileSplitter(FileName originalFileName, int numberOfLinesPerFile, string fileNumberFormat)
 		{
-			if (originalFileName == (ValueObject)null) throw new ArgumentNullException(nameof(originalFileName));
+			if (originalFileName == null) throw new ArgumentNullException(nameof(originalFileName));
 			if (!File.Exists(originalFileName.FullPath))
 			{
 				throw new ArgumentException(originalFileName.FullPath + " is not a valid file.");
