@@ -137,7 +137,7 @@ namespace TorvaZa
 
 
 
-        #region PRIVATE METHODS - INITIALIZECOMPONENT
+        #region gdi32
         /// <summary>
         /// A handle returned by CreateDC is a GDI resource and stays allocated until it is deleted.
         /// </summary>

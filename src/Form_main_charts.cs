@@ -20,8 +20,7 @@ namespace TorvaZa
 
         // === CHARTS UPDATE ===
         // CHART UPDATE ROUTINE
-        // Chart() - called by ChartTimer1
-        //           from CALC() called by COM9sampleArrived() event handler
+        // Charts() - called by DFT() after each transform
         private void Charts()
         {
             Watch03.Restart();
@@ -321,7 +320,7 @@ namespace TorvaZa
         // I added some scaling to correct for response of the SWF
         private double Goertzel(double Ft)
         {
-            double dFTsinval, dFTcosval, dFTkval, dFTcoeff, dFTq0, dFTq1, dFTq2, dFTmagnitudesquared, dFTmagnitude;
+            double dFTsinval, dFTcosval, dFTkval, dFTcoeff, dFTq0, dFTq1, dFTq2, dFTrawmagnitude, dFTmagnitude;
 
             // Bin index k for target frequency Ft; it need not be an integer, so any frequency can
             // be evaluated. Example: DFTN 256, SWFS 128, Ft 10 gives k 20.
@@ -347,9 +346,8 @@ namespace TorvaZa
             // squared next.
             dFTcoeff = Math.Abs(dFTq1 * dFTcosval - dFTq2);
             dFTsinval = Math.Abs(dFTq1 * dFTsinval);
-            // Despite its name, this value is the magnitude (the square root is already taken),
-            // normalised by DFTN.
-            dFTmagnitudesquared = (Math.Sqrt(dFTcoeff * dFTcoeff + dFTsinval * dFTsinval)) / DFTN;
+            // The magnitude, normalised by DFTN, before the corrections below.
+            dFTrawmagnitude = (Math.Sqrt(dFTcoeff * dFTcoeff + dFTsinval * dFTsinval)) / DFTN;
 
             // Magnitude correction in the range 9.5 to 30.4 filter
             if (checkBoxSWFresponse.Checked & Ft >= 9.5d & Ft <= 30.4d)
@@ -358,11 +356,11 @@ namespace TorvaZa
                 // column is (Gain-1)/4 with integer division, so Gain 1 to 4 gives column 0 and
                 // Gain 5 to 8 gives column 1. Calibration must have rows and columns to cover
                 // both.
-                dFTmagnitudesquared *= Calibration[(int)(Ft - 9.5d), (Gain - 1) / 4];
+                dFTrawmagnitude *= Calibration[(int)(Ft - 9.5d), (Gain - 1) / 4];
             }
 
             // hardware calibration factor
-            dFTmagnitude = (HWCAL * dFTmagnitudesquared) / SWFS;
+            dFTmagnitude = (HWCAL * dFTrawmagnitude) / SWFS;
 
             return dFTmagnitude;
         }
@@ -682,7 +680,7 @@ namespace TorvaZa
         private void TextBoxF_TextChanged_Do(ref SecondaryBuffer DSbuff, TextBox TextBoxF, ref float Ftarget)
         {
             double dF = 0d;
-            SecondaryBuffer DSdummy = null;
+            SecondaryBuffer DSbuffNew = null;
 
             if (Information.IsNumeric(TextBoxF.Text))
             {
@@ -712,12 +710,12 @@ namespace TorvaZa
                         dsDesc.BufferBytes = 8;
                         dsDesc.Flags = BufferDescriptionFlags.GlobalFocus;
                         dsDesc.ControlVolume = true;
-                        DSdummy = new SecondaryBuffer(dsDesc, DS);
+                        DSbuffNew = new SecondaryBuffer(dsDesc, DS);
                         // The new buffer starts silent, and FreqAudio raises its volume on later
                         // chart updates.
-                        DSdummy.Volume = -10000;
-                        DSdummy.Write(0, new int[] { -1000, 1000 }, LockFlag.EntireBuffer);
-                        DSdummy.Play(0, BufferPlayFlags.Looping);
+                        DSbuffNew.Volume = -10000;
+                        DSbuffNew.Write(0, new int[] { -1000, 1000 }, LockFlag.EntireBuffer);
+                        DSbuffNew.Play(0, BufferPlayFlags.Looping);
                         Ftarget = Conversions.ToSingle(TextBoxF.Text);
                     }
                     else
@@ -739,7 +737,7 @@ namespace TorvaZa
                 DSbuff.Dispose();
             }
 
-            DSbuff = DSdummy;
+            DSbuff = DSbuffNew;
         }
 
         // rest config fields to defaults prior to new frame type check

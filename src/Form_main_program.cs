@@ -682,8 +682,7 @@ namespace TorvaZa
         {
             var Real = new double[DFTN];
             var Imag = new double[DFTN];
-            var pi = Math.PI;
-            double cos = 0.53836d;
+            double hammingAlpha = 0.53836d;
             int i1;
             int i2;
             int iconv1;
@@ -702,7 +701,7 @@ namespace TorvaZa
                 if (CheckBoxSWWindow.Checked == true)
                 {
                     // HAMMING WINDOW
-                    DFTwindow[i2] = DFTraw[i2] * (cos - (1d - cos) * Math.Cos(2d * pi * i2 / DFTN));
+                    DFTwindow[i2] = DFTraw[i2] * (hammingAlpha - (1d - hammingAlpha) * Math.Cos(2d * Math.PI * i2 / DFTN));
                 }
             }
             Watch00.Stop();

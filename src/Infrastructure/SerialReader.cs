@@ -56,11 +56,11 @@ namespace TorvaZa.Infrastructure
 		private ISerialFrame GetNextFrame()
 		{
 			WaitForEnoughBytesInBuffer();
-			var _getCommFrameTuple = GetBytesForFrame();
+			var _frameTuple = GetBytesForFrame();
 			ISerialFrame _nextCommFrame = SerialFrameFactory
-				.CreatePopulatedSerialFrame(_getCommFrameTuple.Item1, _getCommFrameTuple.Item2, _getCommFrameTuple.Item3);
+				.CreatePopulatedSerialFrame(_frameTuple.Item1, _frameTuple.Item2, _frameTuple.Item3);
 
-			LogFrame(_getCommFrameTuple.Item3, _getCommFrameTuple.Item2, _getCommFrameTuple.Item1);
+			LogFrame(_frameTuple.Item3, _frameTuple.Item2, _frameTuple.Item1);
 
 			return _nextCommFrame;
 		}
@@ -96,14 +96,14 @@ namespace TorvaZa.Infrastructure
 
 			// The third byte after the LF carries the unit and version information, the fifth the
 			// frame type.
-			byte _b1 = GetBytes(3);
-			byte _b2 = GetBytes(2);
+			byte _gainByte = GetBytes(3);
+			byte _frameTypeByte = GetBytes(2);
 
-			switch (_b2)
+			switch (_frameTypeByte)
 			{
 				case DATA_BYTE:
-					_unitSupportsMagneticThreshold = BusinessRules.UnitSupportsMagneticThreshold(_b1);
-					_productVersion = BusinessRules.GetProductVersion(_b1);
+					_unitSupportsMagneticThreshold = BusinessRules.UnitSupportsMagneticThreshold(_gainByte);
+					_productVersion = BusinessRules.GetProductVersion(_gainByte);
 					if (_productVersion == ProductVersion.C)
 					{
 						//Get the extra byte to discard
