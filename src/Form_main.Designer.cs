@@ -97,7 +97,7 @@ namespace TorvaZa
         Form_clipping Form_clipping_inst = new Form_clipping();
         private Form_connection Form_connection_inst = new Form_connection();
 
-        //NEW SERIAL CODES
+        // Serial frame reading and writing
         private TorvaZa.Infrastructure.SerialReader SerialReader { get; set; }
         private TorvaZa.Infrastructure.SerialWriter SerialWriter { get; set; }
 
@@ -114,7 +114,7 @@ namespace TorvaZa
         bool bootloader = false; // Flag to control bootloader mode behavior
         bool Connected = false; // Flag to control connected mode behavior
         bool Pause = true; // Flag to control operation
-        bool Audio = true; // V25: Audio is on by Default
+        bool Audio = true; // Audio is on by Default
 
         // Frequency Controls
 

@@ -509,7 +509,7 @@ namespace TorvaZa
                 ChartSpectrum.ChartAreas[0].AxisX.CustomLabels.Add(i - inumberOfColours, i + inumberOfColours, Math.Round(Fres * (i - 1), 2) + "Hz", 0, LabelMarkStyle.None);
             }
 
-            ChartSpectrum.ChartAreas[0].AxisX.Interval = (1d) / Fres;
+            ChartSpectrum.ChartAreas[0].AxisX.Interval = 1d / Fres;
 
         }
 

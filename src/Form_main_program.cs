@@ -222,15 +222,15 @@ namespace TorvaZa
         {
             // Every config frame is read as format A. The C fields are read only when the frame
             // reports a version above B.
-            ProcessConfigSerialFrameA(((ConfigSerialFrameA)frame));
+            ProcessConfigSerialFrameA((ConfigSerialFrameA)frame);
             
             if(frame.MinimumUnitProductVersion > Domain.ProductVersion.B)
-                ProcessConfigSerialFrameC(((ConfigSerialFrameC)frame));
+                ProcessConfigSerialFrameC((ConfigSerialFrameC)frame);
         }
 
         private void ProcessDataSerialFrame(ISerialFrame frame)
         {
-            var dataA = ((Domain.DataSerialFrameA)frame);
+            var dataA = (Domain.DataSerialFrameA)frame;
 
             // Default Data C attributes are to exclude
             Domain.DataSerialFrameC dataC = null;

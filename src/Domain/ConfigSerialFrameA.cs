@@ -117,7 +117,7 @@ namespace TorvaZa.Domain
 
             for (var i = 0; i < length; i++)
             {
-                var rawValue = (int)RawData[startIndex + i];
+                var rawValue = RawData[startIndex + i];
                 var charValue = char.ConvertFromUtf32(rawValue);
                 builder.Append(charValue);
             }

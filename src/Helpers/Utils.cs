@@ -33,8 +33,7 @@ namespace TorvaZa.Helpers
 
             while (queue.Count > 0)
             {
-                var dequeuedValue = queue.Dequeue();
-                bytes[index] = dequeuedValue;
+                bytes[index] = queue.Dequeue();
                 index++;
             }
 
