@@ -309,31 +309,31 @@ namespace TorvaZa
         {
             ushort polynomial = 4129;
 
-            // LRC computed over payload only - starting and ending offset adjust accordingly
-            ushort lrc = 65535;
-            // LRC computed over payload only - skip start and CRC bytes
+            // CRC computed over payload only - starting and ending offset adjust accordingly
+            ushort crc = 65535;
+            // CRC computed over payload only - skip start and CRC bytes
             for (int i = 2; i <= frame.Length - 3; i++)
             {
                 // Folds the next byte into the high half of the register; the inner loop then
                 // shifts out its 8 bits.
-                lrc = (ushort)(lrc ^ frame[i] << 8);
+                crc = (ushort)(crc ^ frame[i] << 8);
 
                 for (int j = 0; j <= 7; j++)
                 {
-                    if ((lrc & 0x8000) != 0)
+                    if ((crc & 0x8000) != 0)
                     {
-                        lrc = (ushort)(lrc << 1 ^ polynomial);
+                        crc = (ushort)(crc << 1 ^ polynomial);
                     }
                     else
                     {
-                        lrc <<= 1;
+                        crc <<= 1;
                     }
                 }
             }
 
             // The CRC is stored little-endian: low byte first, high byte last.
-            frame[frame.Length - 2] = (byte)(lrc & 255);
-            frame[frame.Length - 1] = (byte)(lrc >> 8);
+            frame[frame.Length - 2] = (byte)(crc & 255);
+            frame[frame.Length - 1] = (byte)(crc >> 8);
         }
 
         /// <summary>
