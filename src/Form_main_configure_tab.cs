@@ -309,7 +309,6 @@ namespace TorvaZa
         {
             ushort polynomial = 4129;
 
-            // CRC computed over payload only - starting and ending offset adjust accordingly
             ushort crc = 65535;
             // CRC computed over payload only - skip start and CRC bytes
             for (int i = 2; i <= frame.Length - 3; i++)
